@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds a target object and materials in the Inspector; no behaviour runs.
+/// </summary>
+public class shift : MonoBehaviour
+{
+		public GameObject t;
+		public Material[] materials;
+		// Use this for initialization
+		void Start ()
+		{
+	
+		}
+	
+		// Update is called once per frame
+		void Update ()
+		{
+		}
+}

@@ -79,7 +79,7 @@ public class heicalcollision : MonoBehaviour {
 			// array length throws there.
 			tag = col.collider.gameObject.GetComponentInParent<CharterScript>().tag;
 			print("trafic car collided" + tag);
-			StartCoroutine("addCharterScripttoTraficCar");
+			StartCoroutine("addCharterScripttoTraficCar", tag);
 			
 		}
 	 
@@ -135,10 +135,9 @@ public class heicalcollision : MonoBehaviour {
 		
 	}
 	
-	IEnumerator addCharterScripttoTraficCar(){
+	IEnumerator addCharterScripttoTraficCar(int carTag){
 		yield return new WaitForSeconds(3);
-		// Re-enables the collided car's script three seconds later; tag may have changed by then
-		// if another car was hit.
-		traficCars[tag-1].GetComponent<CharterScript>().enabled = true;
+		// Re-enables the collided car's script three seconds later.
+		traficCars[carTag-1].GetComponent<CharterScript>().enabled = true;
 	}
 }

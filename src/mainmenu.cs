@@ -63,8 +63,7 @@ public class mainmenu : MonoBehaviour {
 			if(hit.collider.name == "feedback"){
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplegames.city.bus.simulator");
 			}
-			if(hit.collider.name == "exit"){
-				// Off Android exitClassObject is null, so this call throws there.
+			if(hit.collider.name == "exit" && Application.platform == RuntimePlatform.Android){
 				exitClassObject.Call("ShowExitDialog");
 			}	
 		}

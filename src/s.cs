@@ -11,7 +11,7 @@ public class s : MonoBehaviour
 		// Update is called once per frame
 		void Update ()
 		{
-				// Restarts the clip every frame, so only its first frame is heard.
-				transform.GetComponent<AudioSource>().Play ();
+				if (!transform.GetComponent<AudioSource>().isPlaying)
+						transform.GetComponent<AudioSource>().Play ();
 		}
 }

@@ -5,6 +5,7 @@ using UnityEngine;
 /// </summary>
 public class targetflow : MonoBehaviour {
 	public Transform target;
+	public Transform[] targets = new Transform[0];
 
 	// Use this for initialization
 	void Start () {
@@ -14,5 +15,20 @@ public class targetflow : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		transform.position = new Vector3 (target.transform.position.x, transform.position.y, target.transform.position.z);
+	}
+
+	void hit (Transform t) {
+		target = t;
+	}
+
+	/// <summary>
+	/// Follows the robot that robotLoading.robotCamCounter names.
+	/// </summary>
+	void SetTar () {
+		target = targets [robotLoading.robotCamCounter - 1];
+	}
+
+	void targetrank3 () {
+		target = targets [2];
 	}
 }

@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: a UI image.
+namespace UnityEngine.UI;
+
+public class Image : Behaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: a mesh renderer.
+namespace UnityEngine;
+
+public class MeshRenderer : Renderer
+{
+}

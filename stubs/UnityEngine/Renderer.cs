@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: a renderer; nothing is drawn.
+namespace UnityEngine;
+
+public class Renderer : Behaviour
+{
+}

@@ -37,7 +37,7 @@ public static class Engine
 		foreach (var routine in routines.ToList())
 			if (!routine.owner.gameObject.activeInHierarchy)
 				routines.Remove(routine);
-			else if (routines.Contains(routine) && time >= routine.resumeAt - 0.0001f)
+			else if (time >= routine.resumeAt - 0.0001f)
 				Step(routine);
 		Input.EndFrame();
 	}
@@ -71,9 +71,8 @@ public static class Engine
 
 	internal static void Clear()
 	{
-		foreach (var gameObject in scene)
-			gameObject.destroyed = true;
-		scene.Clear();
+		foreach (var gameObject in scene.ToList())
+			Remove(gameObject);
 		routines.Clear();
 		started.Clear();
 	}

@@ -17,8 +17,7 @@ public class heicalcollision : MonoBehaviour {
 	public TextMesh lvlbonusval;
 	private Camera cam;
 	/// <summary>
-	/// Hides Component.tag; 1 means lives are deducted, and a traffic car hit overwrites it with
-	/// that car's CharterScript tag.
+	/// Hides Component.tag; 1 means lives are deducted.
 	/// </summary>
 	public int tag;
 	public GameObject [] playerLife;
@@ -75,11 +74,11 @@ public class heicalcollision : MonoBehaviour {
 		if(col.collider.tag == "cars"){
 					
 			col.transform.GetComponentInParent<CharterScript>().enabled = false;
-			// The stored value later selects traficCars[tag-1], so a car tag of 0 or above the
+			// The car's tag later selects traficCars[carTag-1], so a car tag of 0 or above the
 			// array length throws there.
-			tag = col.collider.gameObject.GetComponentInParent<CharterScript>().tag;
-			print("trafic car collided" + tag);
-			StartCoroutine("addCharterScripttoTraficCar", tag);
+			int carTag = col.collider.gameObject.GetComponentInParent<CharterScript>().tag;
+			print("trafic car collided" + carTag);
+			StartCoroutine("addCharterScripttoTraficCar", carTag);
 			
 		}
 	 

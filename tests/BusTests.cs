@@ -112,6 +112,9 @@ public class BusTests : SceneTest
 		Assert.False(car2.enabled);
 		Engine.Run(1);
 		Assert.True(car2.enabled);
+		// Both car hits cost a life; a car's tag leaves the bus still losing lives.
+		Hit(bus, Thing("cone"));
+		Assert.False(bus.playerLife[0].activeSelf);
 	}
 
 	// A bay: a trigger with that tag at (x, 0, 10), turned 90 degrees, under a parent with a MeshRenderer.

@@ -45,7 +45,7 @@ public class heicalcollision : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider col){
-		if(col.GetComponent<Collider>().tag == "cars"){
+		if(col.tag == "cars"){
 		}
 	}
 

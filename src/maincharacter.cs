@@ -38,11 +38,11 @@ public class maincharacter : MonoBehaviour {
 	/// disabled so it fires once.
 	/// </summary>
 	void OnTriggerEnter(Collider col){
-		if(col.GetComponent<Collider>().name=="Cubecollidecar"){
+		if(col.name=="Cubecollidecar"){
 			// count is static and reset in Start, so it survives scene loads only until the next
 			// Start.
 			count = 1;
-			col.GetComponent<Collider>().transform.GetComponent<BoxCollider>().enabled = false;
+			col.GetComponent<BoxCollider>().enabled = false;
 			canvas.SetActive(true);
 			carcamera.SetActive(true);
 			
@@ -61,7 +61,7 @@ public class maincharacter : MonoBehaviour {
 			character.SetActive(false);
 		}
 
-		if(col.GetComponent<Collider>().name=="Parkingpizadelivery2"){
+		if(col.name=="Parkingpizadelivery2"){
 			
 			joystick.SetActive(false);
 			arrowmen.SetActive(false);

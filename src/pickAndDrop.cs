@@ -33,30 +33,30 @@ public class pickAndDrop : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col){
 		//------------parkings LP-----------
-		if(col.GetComponent<Collider>().tag == "parking1"){
+		if(col.tag == "parking1"){
 			// Disabling the trigger and tagging the parent "done" makes each bay count only once.
-			col.GetComponent<Collider>().enabled = false;
-			col.GetComponent<Collider>().transform.parent.tag = "done";
-			col.GetComponent<Collider>().transform.parent.GetComponent<MeshRenderer>().enabled = false;
+			col.enabled = false;
+			col.transform.parent.tag = "done";
+			col.transform.parent.GetComponent<MeshRenderer>().enabled = false;
 			// Kinematic holds the bus still while passengers move; the coroutine releases it.
 			transform.GetComponent<Rigidbody>().isKinematic = true;
 			// Only X and Z are copied so the bus keeps its height; rotation aligns it with the
 			// bay.
-			transform.position = new Vector3(col.GetComponent<Collider>().transform.position.x,transform.position.y,col.GetComponent<Collider>().transform.position.z);
-			transform.rotation = col.GetComponent<Collider>().transform.rotation; 
+			transform.position = new Vector3(col.transform.position.x,transform.position.y,col.transform.position.z);
+			transform.rotation = col.transform.rotation; 
 			for(int k = 0 ; k <= passangersLP1.Length-1;k++){
 				passangersLP1[k].GetComponent<CharterScript>().enabled = true;
 				passangersLP1[k].GetComponent<Animation>().CrossFade("walk");
 			}
 			StartCoroutine("dealy1");
 
-		}else if(col.GetComponent<Collider>().tag == "parking2"){
-			col.GetComponent<Collider>().enabled = false;
-			col.GetComponent<Collider>().transform.parent.tag = "done";
-			col.GetComponent<Collider>().transform.parent.GetComponent<MeshRenderer>().enabled = false;
+		}else if(col.tag == "parking2"){
+			col.enabled = false;
+			col.transform.parent.tag = "done";
+			col.transform.parent.GetComponent<MeshRenderer>().enabled = false;
 			transform.GetComponent<Rigidbody>().isKinematic = true;
-			transform.position = new Vector3(col.GetComponent<Collider>().transform.position.x,transform.position.y,col.GetComponent<Collider>().transform.position.z);
-			transform.rotation = col.GetComponent<Collider>().transform.rotation; 
+			transform.position = new Vector3(col.transform.position.x,transform.position.y,col.transform.position.z);
+			transform.rotation = col.transform.rotation; 
 			for(int k = 0 ; k <= passangersLP2.Length-1;k++){
 				passangersLP2[k].GetComponent<CharterScript>().enabled = true;
 				passangersLP2[k].GetComponent<Animation>().CrossFade("walk");
@@ -64,27 +64,27 @@ public class pickAndDrop : MonoBehaviour {
 			StartCoroutine("dealy2");
 		}
 		//-----------------Parking UP-------
-		else if(col.GetComponent<Collider>().tag == "parking10"){
-			col.GetComponent<Collider>().enabled = false;
-			col.GetComponent<Collider>().transform.parent.tag = "done";
-			col.GetComponent<Collider>().transform.parent.GetComponent<MeshRenderer>().enabled = false;
+		else if(col.tag == "parking10"){
+			col.enabled = false;
+			col.transform.parent.tag = "done";
+			col.transform.parent.GetComponent<MeshRenderer>().enabled = false;
 			transform.GetComponent<Rigidbody>().isKinematic = true;
-			transform.position = new Vector3(col.GetComponent<Collider>().transform.position.x,transform.position.y,col.GetComponent<Collider>().transform.position.z);
-			transform.rotation = col.GetComponent<Collider>().transform.rotation; 
-			col.GetComponent<Collider>().enabled = false;
+			transform.position = new Vector3(col.transform.position.x,transform.position.y,col.transform.position.z);
+			transform.rotation = col.transform.rotation; 
+			col.enabled = false;
 			for(int k = 0 ; k <= passangersUP1.Length-1;k++){
 				passangersUP1[k].SetActive(true);
 			}
 			StartCoroutine("dealy10");
 		}
-		else if(col.GetComponent<Collider>().tag == "parking11"){
-			col.GetComponent<Collider>().enabled = false;
-			col.GetComponent<Collider>().transform.parent.tag = "done";
-			col.GetComponent<Collider>().transform.parent.GetComponent<MeshRenderer>().enabled = false;
+		else if(col.tag == "parking11"){
+			col.enabled = false;
+			col.transform.parent.tag = "done";
+			col.transform.parent.GetComponent<MeshRenderer>().enabled = false;
 			transform.GetComponent<Rigidbody>().isKinematic = true;
-			transform.position = new Vector3(col.GetComponent<Collider>().transform.position.x,transform.position.y,col.GetComponent<Collider>().transform.position.z);
-			transform.rotation = col.GetComponent<Collider>().transform.rotation; 
-			col.GetComponent<Collider>().enabled = false;
+			transform.position = new Vector3(col.transform.position.x,transform.position.y,col.transform.position.z);
+			transform.rotation = col.transform.rotation; 
+			col.enabled = false;
 			for(int k = 0 ; k <= passangersUP2.Length-1;k++){
 				passangersUP2[k].SetActive(true);
 			}

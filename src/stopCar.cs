@@ -17,8 +17,8 @@ public class stopCar : MonoBehaviour {
 	 /// Hitting parkingcube holds the car still for three seconds, then releases it.
 	 /// </summary>
 	 void OnTriggerEnter(Collider col){
-       if(col.GetComponent<Collider>().name =="parkingcube"){
-           col.GetComponent<Collider>().gameObject.SetActive(false);
+       if(col.name =="parkingcube"){
+           col.gameObject.SetActive(false);
            Debug.Log("Car Collided with the box!");
            transform.GetComponent<Rigidbody>().isKinematic = true;
            StartCoroutine("delay");
